@@ -9,7 +9,7 @@ namespace ConsoleApp1
     {
         static void Main(string[] args)
         {
-            string path =  @"..\..\..\..\..\jel.txt";
+            string path =  "jel.txt";
             string[] lines =  File.ReadAllLines(path);
 
             List<Jel> jelek = new List<Jel>();
