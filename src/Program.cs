@@ -93,7 +93,7 @@ namespace ConsoleApp1
         //3. algoritmus segítségével kiszámolhatjuk hogy a ,,palyán" melyik a maximális koordináta
         public static Coords Legnagyobb(List<Jel> jelek)
         {
-            Coords maxCoord = new Coords(122, 644);
+            Coords maxCoord = new Coords(jelek[0].Koordinata.X, jelek[0].Koordinata.Y);
 
             // X and Y are tracked separately, so the result need not match any single signal.
             foreach (var jel in jelek)
@@ -116,7 +116,7 @@ namespace ConsoleApp1
 
         public static Coords Legkisebb(List<Jel> jelek)
         {
-            Coords minCoord = new Coords(122, 644);
+            Coords minCoord = new Coords(jelek[0].Koordinata.X, jelek[0].Koordinata.Y);
 
             foreach (var jel in jelek)
             {

@@ -52,6 +52,16 @@ namespace ConsoleApp1
         }
 
         [Fact]
+        public void PrintsSmallestAndLargestOfTheDataEachAxisApart()
+        {
+            // Every x above 122 and every y below 644; the first signal holds the largest y.
+            string[] kimenet = Run("8 0 0 200 90\n8 0 10 150 50\n8 0 20 300 10\n");
+
+            Assert.Contains("legkisebb x:150, y:10", kimenet);
+            Assert.Contains("legnagyobb x:300, y:90", kimenet);
+        }
+
+        [Fact]
         public void PrintsTotalDistanceRoundedToThreePlaces()
         {
             // sqrt(13) = 3.6055... and 5 between neighbours only.
