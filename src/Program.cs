@@ -50,16 +50,16 @@ namespace ConsoleApp1
             Console.WriteLine($"legkisebb x:{minCoord.X}, y:{minCoord.Y}");
             Console.WriteLine($"legnagyobb x:{MaxCoord.X}, y:{MaxCoord.Y}");
 
-            List<double> dises = new List<double>();
+            List<double> distances = new List<double>();
 
             // Stopping at Count - 1 pairs each signal with the next one, so n signals give n - 1
             // distances.
             for (int i = 0; i < jelek.Count - 1; i++)
             {
-                dises.Add(Distance(jelek[i].Koordinata,jelek[i+1].Koordinata));
+                distances.Add(Distance(jelek[i].Koordinata,jelek[i+1].Koordinata));
              }
 
-            Console.WriteLine(Math.Round(dises.Sum(),3));
+            Console.WriteLine(Math.Round(distances.Sum(),3));
 
             for (int i = 0; i < jelek.Count - 1; i++)
             {
