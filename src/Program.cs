@@ -45,10 +45,10 @@ namespace ConsoleApp1
             Console.WriteLine($"4. feladat: {Eltelt(elso.Idopont, utolso.Idopont)}");
 
             Coords minCoord  = Legkisebb(jelek);
-            Coords MaxCoord = Legnagyobb(jelek);
+            Coords maxCoord = Legnagyobb(jelek);
 
             Console.WriteLine($"legkisebb x:{minCoord.X}, y:{minCoord.Y}");
-            Console.WriteLine($"legnagyobb x:{MaxCoord.X}, y:{MaxCoord.Y}");
+            Console.WriteLine($"legnagyobb x:{maxCoord.X}, y:{maxCoord.Y}");
 
             List<double> distances = new List<double>();
 
