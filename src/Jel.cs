@@ -23,10 +23,10 @@ namespace ConsoleApp1
             X = x;
             Y = y;
 
-            DateTime e = DateTime.Now;
+            DateTime ma = DateTime.Now;
             // Only the time of day comes from the file and the date is today's. Out-of-range
             // values throw ArgumentOutOfRangeException.
-            Idopont = new DateTime(e.Year, e.Month, e.Day,ora,perc,masodperc);
+            Idopont = new DateTime(ma.Year, ma.Month, ma.Day,ora,perc,masodperc);
             Koordinata = new Coords(x, y);
         }
     }
