@@ -26,9 +26,7 @@ namespace ConsoleApp1
                 int x = int.Parse(jelAdatok[3]);
                 int y = int.Parse(jelAdatok[4]);
 
-                Jel jel = new Jel(ora,perc,masodperc,x,y);
-                
-                jelek.Add(jel);
+                jelek.Add(new Jel(ora,perc,masodperc,x,y));
             }
 
             Console.WriteLine("Adj meg egy számot:\t");
